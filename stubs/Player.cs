@@ -34,5 +34,4 @@ public static class Player {
 		}
 		game.SendMessage("OnDestroy");
 	}
-
 }
